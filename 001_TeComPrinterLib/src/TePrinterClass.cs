@@ -233,5 +233,44 @@ namespace TeComPrinterLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(58)]
         public virtual extern void addHLineControl();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_mouseMoveEventHandler mouseMove;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_mouseDownEventHandler mouseDown;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_mouseUpEventHandler mouseUp;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_processEventEventHandler processEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_endProcessEventHandler endProcess;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_insertObjectEventEventHandler insertObjectEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_selectObjectEventHandler selectObjectEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_panEventEventHandler panEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_zoomAreaEventEventHandler zoomAreaEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_zoomOutEventEventHandler zoomOutEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_atlMouseUpEventHandler atlMouseUp;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_atlMouseDownEventHandler atlMouseDown;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _ITePrinterEvents_atlMouseMoveEventHandler atlMouseMove;
     }
 }
