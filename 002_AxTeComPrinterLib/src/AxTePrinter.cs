@@ -10,8 +10,6 @@ namespace AxTeComPrinterLib
     [AxHost.Clsid("{02f2f0af-e832-46ca-9d75-a312fb2d8837}")]
     public class AxTePrinter : AxHost
     {
-        private AxTePrinterEventMulticaster eventMulticaster;
-
         private AxHost.ConnectionPointCookie cookie;
 
 
@@ -52,8 +50,7 @@ namespace AxTeComPrinterLib
         /// </summary>
         protected override void CreateSink()
         {
-            this.eventMulticaster = new AxTePrinterEventMulticaster(this);
-            this.cookie = new AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(TeComPrinterLib._ITePrinterEvents));
+            this.cookie = new AxHost.ConnectionPointCookie(this.GetOcx(), new AxTePrinterEventMulticaster(this), typeof(TeComPrinterLib._ITePrinterEvents));
         }
 
 
