@@ -1020,8 +1020,8 @@ namespace TeComPrinterLib
         public void Dispose()
         {
             this.Finalize();
-            // Stops the GC from running the finalizer for this instance after the explicit call
-            // above.
+            // Finalize above is a plain method that the GC never runs, so a provider is cleaned up
+            // only here; this call has nothing of this class left to stop.
             GC.SuppressFinalize(this);
         }
     }
