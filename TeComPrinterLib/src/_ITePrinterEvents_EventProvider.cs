@@ -33,10 +33,9 @@ namespace TeComPrinterLib
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            Guid guid = default(Guid);
             // Interface ID of the event source interface. It must match the ID the component
             // exposes, or no connection point is found.
-            guid = (new Guid(new byte[16]
+            Guid guid = new Guid(new byte[16]
             {
                 51,
                 97,
@@ -54,10 +53,10 @@ namespace TeComPrinterLib
                 71,
                 190,
                 20
-            }));
+            });
             // Throws a COM exception when the container exposes no matching connection point.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             // A new list is created each time, so a list tied to a released connection point is
             // never reused.
             this.m_aEventSinkHelpers = new ArrayList();

@@ -165,7 +165,7 @@ namespace TeComPrinterLib
         /// Internal, so only this assembly creates sinks. The explicit resets repeat the default
         /// field values.
         /// </summary>
-        internal _ITePrinterEvents_SinkHelper() : base()
+        internal _ITePrinterEvents_SinkHelper()
         {
             this.m_dwCookie = 0;
             this.m_mouseMoveDelegate = null;
