@@ -297,7 +297,7 @@ namespace TeComPrinterLib
         }
 
         /// <summary>
-        /// Advises a sink for progress callbacks. The sink passes current and total through as the
+        /// Advises a sink for progress callbacks. The sink passes maxValue and value through as the
         /// component reports them.
         /// </summary>
         public void add_processEvent(_ITePrinterEvents_processEventEventHandler handler)
@@ -370,7 +370,7 @@ namespace TeComPrinterLib
         }
 
         /// <summary>
-        /// Advises a sink for endProcess. The completed flag reaches the handler unchanged.
+        /// Advises a sink for endProcess. The partial flag reaches the handler unchanged.
         /// </summary>
         public void add_endProcess(_ITePrinterEvents_endProcessEventHandler handler)
         {
@@ -512,7 +512,7 @@ namespace TeComPrinterLib
         }
 
         /// <summary>
-        /// Advises a sink whose handler receives the component's selected flag unchanged.
+        /// Advises a sink whose handler receives the component's selItem flag unchanged.
         /// </summary>
         public void add_selectObject(_ITePrinterEvents_selectObjectEventHandler handler)
         {

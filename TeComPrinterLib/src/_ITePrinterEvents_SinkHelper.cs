@@ -75,21 +75,21 @@ namespace TeComPrinterLib
         }
 
         /// <summary>
-        /// Passes current and total through unchanged. No range check is made on either value.
+        /// Passes maxValue and value through unchanged. No range check is made on either value.
         /// </summary>
-        public void processEvent(int current, int total)
+        public void processEvent(int maxValue, int value)
         {
             if (this.m_processEventDelegate != null)
             {
-                this.m_processEventDelegate(current, total);
+                this.m_processEventDelegate(maxValue, value);
             }
         }
 
-        public void endProcess(bool completed)
+        public void endProcess(bool @partial)
         {
             if (this.m_endProcessDelegate != null)
             {
-                this.m_endProcessDelegate(completed);
+                this.m_endProcessDelegate(@partial);
             }
         }
 
@@ -101,11 +101,11 @@ namespace TeComPrinterLib
             }
         }
 
-        public void selectObject(bool selected)
+        public void selectObject(bool selItem)
         {
             if (this.m_selectObjectDelegate != null)
             {
-                this.m_selectObjectDelegate(selected);
+                this.m_selectObjectDelegate(selItem);
             }
         }
 
